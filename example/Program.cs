@@ -3,7 +3,6 @@ using System;
 // Starts the weapon menu as Unity would: the "key=value" arguments are the PlayerPrefs that earlier
 // play saved, the others are buttons pressed in order. Prints a line for each screen, then opens the
 // menu again to show what was saved.
-menu_scene menu = new menu_scene();
 foreach (string argument in args)
 {
     if (argument.Contains('='))
@@ -11,7 +10,7 @@ foreach (string argument in args)
         menu_scene.set_pref(argument);
     }
 }
-menu.start();
+menu_scene menu = menu_scene.open();
 Console.WriteLine(menu.screen());
 foreach (string argument in args)
 {
@@ -20,6 +19,4 @@ foreach (string argument in args)
         Console.WriteLine(menu.press(argument) ?? menu.screen());
     }
 }
-menu_scene reopened = new menu_scene();
-reopened.start();
-Console.WriteLine(reopened.screen());
+Console.WriteLine(menu_scene.open().screen());

@@ -46,11 +46,14 @@ public class menu_scene
     }
 
     /// <summary>
-    /// Calls the menu view's private Start, as Unity finds it by name.
+    /// Opens the menu from the saved PlayerPrefs: lays it out, then calls the menu view's private
+    /// Start, as Unity finds it by name.
     /// </summary>
-    public void start()
+    public static menu_scene open()
     {
-        typeof(diamenty_total_show).GetMethod("Start", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(view, null);
+        menu_scene menu = new menu_scene();
+        typeof(diamenty_total_show).GetMethod("Start", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(menu.view, null);
+        return menu;
     }
 
     /// <summary>

@@ -23,9 +23,7 @@ public class menu_tests
         {
             menu_scene.set_pref(key_value);
         }
-        menu_scene menu = new menu_scene();
-        menu.start();
-        return menu;
+        return menu_scene.open();
     }
 
     [Fact]
