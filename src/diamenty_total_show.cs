@@ -43,15 +43,14 @@ public class diamenty_total_show : MonoBehaviour
 
     void Start ()
     {
-        // Read with a default of 1, but the loops below read the key without a default, so a
-        // missing key gives 0 there.
+        // Read with a default of 1, so a first launch with no saved choice marks weapon 1.
         int wybor = PlayerPrefs.GetInt("wybrana_bron",1);
 
-        // Loop k (starting at i = k-1) runs only when the saved value is at least k, and each
+        // Loop k (starting at i = k-1) runs only when wybor is at least k, and each
         // later loop overwrites the earlier ones. The net effect is that only wybrany_N stays
         // active, with N = min(value, 10). For example, a value of 3 runs the first three loops
         // and leaves wybrany_3 on.
-        for (int i = 0; i < PlayerPrefs.GetInt("wybrana_bron"); i++)
+        for (int i = 0; i < wybor; i++)
         {
             // Each loop body sets all ten markers, so running it several times gives the same
             // result as running it once. Order matters only across loops, where the last matching
@@ -69,7 +68,7 @@ public class diamenty_total_show : MonoBehaviour
 
         }
         // Runs when the saved value is 2 or more. Later loops replace its result.
-        for (int i = 1; i < PlayerPrefs.GetInt("wybrana_bron"); i++)
+        for (int i = 1; i < wybor; i++)
         {
             wybrany_1.SetActive(false);
             wybrany_2.SetActive(true);
@@ -83,7 +82,7 @@ public class diamenty_total_show : MonoBehaviour
             wybrany_10.SetActive(false);
 
         }
-        for (int i = 2; i < PlayerPrefs.GetInt("wybrana_bron"); i++)
+        for (int i = 2; i < wybor; i++)
         {
             wybrany_1.SetActive(false);
             wybrany_2.SetActive(false);
@@ -96,7 +95,7 @@ public class diamenty_total_show : MonoBehaviour
             wybrany_9.SetActive(false);
             wybrany_10.SetActive(false);
         }
-        for (int i = 3; i < PlayerPrefs.GetInt("wybrana_bron"); i++)
+        for (int i = 3; i < wybor; i++)
         {
             wybrany_1.SetActive(false);
             wybrany_2.SetActive(false);
@@ -109,7 +108,7 @@ public class diamenty_total_show : MonoBehaviour
             wybrany_9.SetActive(false);
             wybrany_10.SetActive(false);
         }
-        for (int i = 4; i < PlayerPrefs.GetInt("wybrana_bron"); i++)
+        for (int i = 4; i < wybor; i++)
         {
             wybrany_1.SetActive(false);
             wybrany_2.SetActive(false);
@@ -122,7 +121,7 @@ public class diamenty_total_show : MonoBehaviour
             wybrany_9.SetActive(false);
             wybrany_10.SetActive(false);
         }
-        for (int i = 5; i < PlayerPrefs.GetInt("wybrana_bron"); i++)
+        for (int i = 5; i < wybor; i++)
         {
             wybrany_1.SetActive(false);
             wybrany_2.SetActive(false);
@@ -135,7 +134,7 @@ public class diamenty_total_show : MonoBehaviour
             wybrany_9.SetActive(false);
             wybrany_10.SetActive(false);
         }
-        for (int i = 6; i < PlayerPrefs.GetInt("wybrana_bron"); i++)
+        for (int i = 6; i < wybor; i++)
         {
             wybrany_1.SetActive(false);
             wybrany_2.SetActive(false);
@@ -148,7 +147,7 @@ public class diamenty_total_show : MonoBehaviour
             wybrany_9.SetActive(false);
             wybrany_10.SetActive(false);
         }
-        for (int i = 7; i < PlayerPrefs.GetInt("wybrana_bron"); i++)
+        for (int i = 7; i < wybor; i++)
         {
             wybrany_1.SetActive(false);
             wybrany_2.SetActive(false);
@@ -161,7 +160,7 @@ public class diamenty_total_show : MonoBehaviour
             wybrany_9.SetActive(false);
             wybrany_10.SetActive(false);
         }
-        for (int i = 8; i < PlayerPrefs.GetInt("wybrana_bron"); i++)
+        for (int i = 8; i < wybor; i++)
         {
             wybrany_1.SetActive(false);
             wybrany_2.SetActive(false);
@@ -174,7 +173,7 @@ public class diamenty_total_show : MonoBehaviour
             wybrany_9.SetActive(true);
             wybrany_10.SetActive(false);
         }
-        for (int i = 9; i < PlayerPrefs.GetInt("wybrana_bron"); i++)
+        for (int i = 9; i < wybor; i++)
         {
             wybrany_1.SetActive(false);
             wybrany_2.SetActive(false);

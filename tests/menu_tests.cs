@@ -1,4 +1,5 @@
-using System.Linq;
+using System.Collections;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -10,11 +11,8 @@ public class menu_tests
 {
     public menu_tests()
     {
-        // A key set to 0 reads as one never saved: each test starts from an empty store.
-        foreach (string key in new[] { "total_diamenty", "wybrana_bron" }.Concat(Enumerable.Range(2, 9).Select(i => "weapon_unlock_" + i)))
-        {
-            PlayerPrefs.SetInt(key, 0);
-        }
+        // Each test starts from an empty store, as on a first launch.
+        ((IDictionary)typeof(PlayerPrefs).GetField("values", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
     }
 
     static menu_scene open(params string[] prefs)
@@ -40,9 +38,9 @@ public class menu_tests
     }
 
     [Fact]
-    public void no_saved_choice_leaves_the_markers_hidden()
+    public void no_saved_choice_marks_weapon_1()
     {
-        Assert.StartsWith("0 unlock_2 ", open().screen());
+        Assert.StartsWith("0 wybrany_1 unlock_2 ", open().screen());
     }
 
     [Theory]
