@@ -28,12 +28,12 @@ public class selector_buttons : MonoBehaviour
     public GameObject unlock_9a;
     public GameObject unlock_10a;
 
-        /// <summary>
-        /// Costs 100. The check "&gt; 99" means a balance of at least 100, so the balance never
-        /// goes below zero. For example, a balance of 250 becomes 150.
-        /// </summary>
-        public void unlock_2()
-        {
+    /// <summary>
+    /// Costs 100. The check "&gt; 99" means a balance of at least 100, so the balance never
+    /// goes below zero. For example, a balance of 250 becomes 150.
+    /// </summary>
+    public void unlock_2()
+    {
         if (PlayerPrefs.GetInt("total_diamenty") > 99)
         {
             // The balance is re-read from PlayerPrefs rather than cached, so the text always shows
@@ -48,7 +48,6 @@ public class selector_buttons : MonoBehaviour
         }
     }
 
-      
     public void unlock_3()
     {
         // Costs 500, needs a balance of at least 500. With 499 nothing happens and no feedback is
